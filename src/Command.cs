@@ -1,0 +1,57 @@
+namespace Common
+{
+   using System;
+   using log4net;
+
+   public abstract class Command : IDisposable
+   {
+      protected static readonly ILog log = LogManager.GetLogger("Command");
+      protected readonly string apiName;
+
+      protected Command(string apiName)
+      {
+         this.apiName = apiName;
+      }
+
+      protected virtual void Dispose(bool disposing)
+      {
+
+      }
+
+      public void Dispose()
+      {
+         Dispose(true);
+      }
+
+   }
+
+   public abstract class Command<T,U> : Command
+   where T : new()
+   {
+      protected abstract U execute(T request);
+
+      protected Command(string apiName) : base(apiName)
+      {
+         // Value types start at their default and reference types get a new instance, so Request
+         // starts non-null.
+         Request = default(T) != null ? default(T) : new T();
+      }
+
+      public T Request { get; protected set; }
+
+      public U Response { get; protected set; }
+
+      public Command<T,U> Execute()
+      {
+         // Uses whatever Request holds now, then returns this so calls can chain.
+         Response = execute(Request);
+         return this;
+      }
+
+      public Command<T,U> SetRequestObject(T request)
+      {
+         Request = request;
+         return this;
+      }
+   }
+}
