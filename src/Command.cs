@@ -32,9 +32,8 @@ namespace Common
 
       protected Command(string apiName) : base(apiName)
       {
-         // Value types start at their default and reference types get a new instance, so Request
-         // starts non-null.
-         Request = default(T) != null ? default(T) : new T();
+         // Request starts as a new T, so it is non-null.
+         Request = new T();
       }
 
       public T Request { get; protected set; }
